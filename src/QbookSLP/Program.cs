@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -82,9 +83,7 @@ namespace QbookSLP
                 {
                     txnAmnt = txnAmntFormula.Substring(0, 7) + "." + txnAmntFormula.Substring(7, 2);
                 }
-                // Parsed with the current culture, so a comma-decimal locale does not read the "."
-                // and leaves the amount at 0.
-                double.TryParse(txnAmnt, out acctAmntArr[index]);
+                double.TryParse(txnAmnt, NumberStyles.Float, CultureInfo.InvariantCulture, out acctAmntArr[index]);
                 // Trailing padding is trimmed so the name matches the account's full name.
                 acctNameArr[index] = field[2].TrimEnd();
             }
