@@ -53,14 +53,14 @@ namespace QbookSLP.Tests
         }
 
         [Theory]
-        [InlineData(1, "Hmm, Something's missing", "3", "2026-12-01", null, null)]
-        [InlineData(2, "Hmm, Something's missing", "0", "2026-12-01", "None", null)]
-        [InlineData(3, "Yikes!", "3", "2026-12-01", "None", "/nonexistent/company.qbw")]
+        [InlineData(1, "Hmm, Something's missing", "3", null, null)]
+        [InlineData(2, "Hmm, Something's missing", "0", "None", null)]
+        [InlineData(3, "Yikes!", "3", "None", "/nonexistent/company.qbw")]
         // A count of 4 takes in the extra debit, so the entry is not in balance.
-        [InlineData(4, "Something went wrong.", "4", "2026-12-01", "None", null)]
-        public void ShowsADialogAndExitsWithItsCode(int expectedExitCode, string dialogTitle, string count, string date, string className, string companyFile)
+        [InlineData(4, "Something went wrong.", "4", "None", null)]
+        public void ShowsADialogAndExitsWithItsCode(int expectedExitCode, string dialogTitle, string count, string className, string companyFile)
         {
-            string[] args = new[] { "R1", WriteLines(Lines), count, date, className, companyFile }
+            string[] args = new[] { "R1", WriteLines(Lines), count, "2026-12-01", className, companyFile }
                 .Where(arg => arg != null).ToArray();
 
             (int exitCode, string output) = Run(null, dialogTitle, args);
