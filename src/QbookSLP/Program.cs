@@ -161,12 +161,16 @@ namespace QbookSLP
                 if (statusMesage != "Status OK")
                 {
                     MessageBox.Show(statusMesage, "Something went wrong.");
+                    sessionManager.EndSession();
+                    sessionManager.CloseConnection();
                     Environment.Exit(4);
                 }
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString(), "Yikes!");
+                sessionManager.EndSession();
+                sessionManager.CloseConnection();
                 Environment.Exit(5);
             }
 

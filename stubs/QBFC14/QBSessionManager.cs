@@ -1,5 +1,6 @@
 // Stand-in for QuickBooks and its QBFC14 SDK, which cannot be had off Windows: a session
-// "posts" a journal entry by writing it to the console.
+// "posts" a journal entry, ends a session and closes a connection by writing it to the console.
+using System;
 using System.IO;
 
 namespace Interop.QBFC14
@@ -53,10 +54,12 @@ namespace Interop.QBFC14
         public void EndSession()
         {
             companyFile = null;
+            Console.WriteLine("Session ended.");
         }
 
         public void CloseConnection()
         {
+            Console.WriteLine("Connection closed.");
         }
     }
 }

@@ -67,6 +67,8 @@ namespace QbookSLP.Tests
 
             Assert.Equal(expectedExitCode, exitCode);
             Assert.DoesNotContain("posted", output);
+            // Only the unbalanced entry had a session, which must still be ended and closed.
+            Assert.Equal(expectedExitCode == 4, output.Contains("Session ended.\nConnection closed.\n"));
         }
 
         private static string WriteLines(string content)
