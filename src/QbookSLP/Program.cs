@@ -46,7 +46,6 @@ namespace QbookSLP
             {
                 acctClassName = null;
             }
-            string fileName;
 
             // Create arrays to hold accoutn types, amounts, names, and extracted file contents, respectively.
             short[] acctTypeArr = new short[nrOfAccounts];       // 1 = debit and 2= credit.
@@ -54,7 +53,7 @@ namespace QbookSLP
             string[] acctNameArr = new string[nrOfAccounts];     // Holds KEY.
             // The file may hold more lines than the count; only the first nrOfAccounts lines are
             // read, and fewer lines throw.
-            string[] paramLines = (File.ReadAllLines(paramFilePath, Encoding.UTF8));
+            string[] paramLines = File.ReadAllLines(paramFilePath, Encoding.UTF8);
             Console.WriteLine("Number of acctTypeArr parameters = " + acctTypeArr.Length);
             Console.WriteLine("Number of acctAmntArr parameters = " + acctAmntArr.Length);
             Console.WriteLine("Number of acctDescArr parameters = " + acctNameArr.Length);
@@ -70,7 +69,7 @@ namespace QbookSLP
             {
                 // Each line is "type~amount~account", type 2 meaning credit and anything else
                 // debit.
-                string[] field = paramLines[index].Split(new[] { '~' });
+                string[] field = paramLines[index].Split('~');
                 short.TryParse(field[0], out acctTypeArr[index]);
                 txnAmntFormula = field[1];
 
@@ -101,8 +100,7 @@ namespace QbookSLP
                 // already open.
                 if (args.Length == 6)
                 {
-                    fileName = args[5];
-                    sessionManager.BeginSession(fileName, openMode);
+                    sessionManager.BeginSession(args[5], openMode);
                 }
                 else
                     sessionManager.BeginSession(null, openMode);
