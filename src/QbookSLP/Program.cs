@@ -155,10 +155,10 @@ namespace QbookSLP
             {
                 IMsgSetResponse responseMsg = sessionManager.DoRequests(reqSet);
                 // Only the first response is read because the set holds one request.
-                string statusMesage = responseMsg.ResponseList.GetAt(0).StatusMessage;
-                if (statusMesage != "Status OK")
+                string statusMessage = responseMsg.ResponseList.GetAt(0).StatusMessage;
+                if (statusMessage != "Status OK")
                 {
-                    MessageBox.Show(statusMesage, "Something went wrong.");
+                    MessageBox.Show(statusMessage, "Something went wrong.");
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
                     Environment.Exit(4);
